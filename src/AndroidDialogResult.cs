@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// Default value is YES.
+/// </summary>
+public enum AndroidDialogResult {
+	YES     = 0, 
+	NO      = 1, 
+	RATED   = 2, 
+	REMIND  = 3, 
+	DECLINED = 4,
+	CLOSED = 5
+}

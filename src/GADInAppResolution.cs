@@ -1,0 +1,10 @@
+/// <summary>
+/// Default value is RESOLUTION_SUCCESS.
+/// </summary>
+public enum GADInAppResolution
+{
+	RESOLUTION_SUCCESS = 0,
+	RESOLUTION_FAILURE = 1,
+	RESOLUTION_INVALID_PRODUCT = 2,
+	RESOLUTION_CANCELLED = 3,
+}

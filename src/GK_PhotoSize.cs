@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Implicit values: GKPhotoSizeSmall is 0 and is the default.
+/// </summary>
+public enum GK_PhotoSize { GKPhotoSizeSmall, GKPhotoSizeNormal }

@@ -1,0 +1,8 @@
+/// <summary>
+/// Same numbers as GP_RTM_MessageType.
+/// </summary>
+public enum GP_RTM_PackageType
+{
+	RELIABLE = 0,
+	UNRELIABLE = 1,
+}

@@ -1,0 +1,17 @@
+/// <summary>
+/// Uninitialized is -1, so the default value is MATCH_RESULT_WIN.
+/// </summary>
+public enum GP_TBM_ParticipantResult : int
+{
+
+	/// <summary>
+	/// Match Result has not been set for this participant
+	/// </summary>
+	MATCH_RESULT_UNINITIALIZED = -1,
+	MATCH_RESULT_WIN = 0,
+	MATCH_RESULT_LOSS = 1,
+	MATCH_RESULT_TIE = 2,
+	MATCH_RESULT_NONE = 3,
+	MATCH_RESULT_DISCONNECT = 4,
+	MATCH_RESULT_DISAGREED = 5,
+}
