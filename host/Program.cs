@@ -1,0 +1,219 @@
+// The start: the host's part that Unity's player does on a phone. It builds each scene in code,
+// sets the Inspector fields, runs the frames and passes on the player's typed commands.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public static class Program
+{
+	public static void Main()
+	{
+		addScenes();
+		Engine.loadScene("Loader");
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			if (line.Trim().Length > 0)
+			{
+				command(line.Trim());
+			}
+		}
+	}
+
+	public static void addScenes()
+	{
+		Engine.scenes["Loader"] = loader;
+		Engine.scenes["LockScreen"] = lockScreen;
+	}
+
+	// One typed command, then one frame.
+	public static void command(string line)
+	{
+		string[] words = line.Split(' ');
+		string rest = line.Substring(words[0].Length).Trim();
+		float seconds;
+		switch (words[0])
+		{
+			case "wait":
+				if (float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+				{
+					Engine.wait(seconds);
+				}
+				else
+				{
+					Console.WriteLine("wait needs seconds");
+				}
+				break;
+			case "slide":
+				Slider slider = find<Slider>(rest.Substring(0, Math.Max(0, rest.LastIndexOf(' '))));
+				if (slider != null && float.TryParse(words.Last(), NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+				{
+					slider.value = seconds;
+					foreach (IPointerUpHandler handler in slider.gameObject.GetComponents<IPointerUpHandler>())
+					{
+						handler.OnPointerUp(new PointerEventData());
+					}
+				}
+				break;
+			case "tap":
+				Button button = find<Button>(rest);
+				if (button != null)
+				{
+					button.onClick.Invoke();
+				}
+				break;
+			case "pause":
+			case "resume":
+				Engine.pause(words[0] == "pause");
+				break;
+			case "look":
+				Console.WriteLine("Scene " + Engine.scene + " shows:");
+				foreach (GameObject go in Engine.roots())
+				{
+					look(go, 1);
+				}
+				break;
+			default:
+				Console.WriteLine("Unknown command: " + line);
+				break;
+		}
+		Engine.frame();
+	}
+
+	// The component T on the first active object of the open scene named so.
+	static T find<T>(string name) where T : Component
+	{
+		GameObject go = Engine.roots().Select(root => find(root, name)).FirstOrDefault(found => found != null);
+		T component = go == null ? null : go.GetComponent<T>();
+		if (component == null)
+		{
+			Console.WriteLine("No " + typeof(T).Name + " named " + name);
+		}
+		return component;
+	}
+
+	static GameObject find(GameObject go, string name)
+	{
+		if (!go.activeInHierarchy)
+		{
+			return null;
+		}
+		if (go.name == name)
+		{
+			return go;
+		}
+		for (int i = 0; i < go.transform.childCount; i++)
+		{
+			GameObject found = find(go.transform.GetChild(i).gameObject, name);
+			if (found != null)
+			{
+				return found;
+			}
+		}
+		return null;
+	}
+
+	static void look(GameObject go, int depth)
+	{
+		if (!go.activeSelf)
+		{
+			return;
+		}
+		string line = new string(' ', 2 * depth) + go.name;
+		foreach (Component c in go.GetComponents<Component>())
+		{
+			if (c is Text)
+			{
+				line += "  text \"" + ((Text)c).text + "\" " + show(((Text)c).color);
+			}
+			else if (c is Image)
+			{
+				line += "  image " + show(((Image)c).color) + (((Image)c).sprite == null ? "" : " sprite " + ((Image)c).sprite.name);
+			}
+			else if (c is Slider)
+			{
+				line += "  slider " + ((Slider)c).value.ToString(CultureInfo.InvariantCulture);
+			}
+			else if (c is Canvas)
+			{
+				line += "  canvas " + ((Canvas)c).renderMode + (((Canvas)c).worldCamera == null ? "" : " on " + ((Canvas)c).worldCamera.name);
+			}
+		}
+		Console.WriteLine(line);
+		for (int i = 0; i < go.transform.childCount; i++)
+		{
+			look(go.transform.GetChild(i).gameObject, depth + 1);
+		}
+	}
+
+	static string show(Color c)
+	{
+		return string.Format(CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##}, {3:0.##})", c.r, c.g, c.b, c.a);
+	}
+
+	// Scene building: an object with its components under a parent, and a field set as the
+	// Inspector would.
+	static GameObject make(string name, GameObject parent, params Type[] types)
+	{
+		GameObject go = new GameObject(name, types);
+		if (parent != null)
+		{
+			go.transform.SetParent(parent.transform);
+		}
+		return go;
+	}
+
+	static void set(object target, string field, object value)
+	{
+		target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
+	}
+
+	// A Camera, and a Canvas with CamFinder that the scene's objects go under.
+	static GameObject canvas()
+	{
+		make("Main Camera", null, typeof(Camera));
+		return make("Canvas", null, typeof(Canvas), typeof(CamFinder));
+	}
+
+	static GameObject prefab(string name, params Type[] types)
+	{
+		GameObject go = make(name, null, types);
+		Engine.prefab(go);
+		return go;
+	}
+
+	static void loader()
+	{
+		GameObject go = make("Loader", canvas(), typeof(AudioSource), typeof(Loader));
+		go.GetComponent<AudioSource>().clip = new AudioClip("music");
+		Loader script = go.GetComponent<Loader>();
+		set(script, "slider", make("Slider", go, typeof(Slider)).GetComponent<Slider>());
+		script.spriteManager = prefab("FMSpriteManager", typeof(FMSpriteManager));
+		script.dataManager = prefab("DataManager", typeof(DataManager));
+		script.adManager = prefab("AdManager", typeof(AdManager));
+		script.soundManager = prefab("SoundManager", typeof(AudioSource), typeof(SoundManager));
+		foreach (string clip in new[] { "tap", "unlock", "horror", "alert", "softAlert", "ending" })
+		{
+			set(script.soundManager.GetComponent<SoundManager>(), "_" + clip, new AudioClip(clip));
+		}
+	}
+
+	static void lockScreen()
+	{
+		GameObject root = canvas();
+		GameObject go = make("LockScreen", root, typeof(LockScreen));
+		foreach (string field in new[] { "toptimeText", "maintimeText", "dayDateText" })
+		{
+			set(go.GetComponent<LockScreen>(), field, make(field, go, typeof(Text)).GetComponent<Text>());
+		}
+		GameObject unlock = make("Unlock", root, typeof(Slider), typeof(StickySlider));
+		unlock.GetComponent<Slider>().maxValue = 100;
+		unlock.GetComponent<StickySlider>().mainSlider = unlock.GetComponent<Slider>();
+		GameObject hint = make("Hint", root, typeof(Text), typeof(FadeInOut));
+		hint.GetComponent<Text>().text = "slide to unlock";
+	}
+}
