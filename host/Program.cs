@@ -28,9 +28,10 @@ public static class Program
 	{
 		Engine.scenes["Loader"] = loader;
 		Engine.scenes["LockScreen"] = lockScreen;
+		Engine.scenes["HomeScreen"] = homeScreen;
 	}
 
-	// One typed command, then one frame.
+	// One typed command, then one frame (before what look prints).
 	public static void command(string line)
 	{
 		string[] words = line.Split(' ');
@@ -71,12 +72,14 @@ public static class Program
 				Engine.pause(words[0] == "pause");
 				break;
 			case "look":
+				// The screen shows what the frame has drawn, so a scene that has just opened has run once.
+				Engine.frame();
 				Console.WriteLine("Scene " + Engine.scene + " shows:");
 				foreach (GameObject go in Engine.roots())
 				{
 					look(go, 1);
 				}
-				break;
+				return;
 			default:
 				Console.WriteLine("Unknown command: " + line);
 				break;
@@ -215,5 +218,34 @@ public static class Program
 		unlock.GetComponent<StickySlider>().mainSlider = unlock.GetComponent<Slider>();
 		GameObject hint = make("Hint", root, typeof(Text), typeof(FadeInOut));
 		hint.GetComponent<Text>().text = "slide to unlock";
+	}
+
+	static void homeScreen()
+	{
+		GameObject root = canvas();
+		GameObject bar = make("Status Bar", root, typeof(HomeScreen));
+		GameObject apps = make("Apps", root, typeof(MidAppsPanel));
+		MidAppsPanel panel = apps.GetComponent<MidAppsPanel>();
+		Text time = make("Top Time", bar, typeof(Text)).GetComponent<Text>();
+		set(bar.GetComponent<HomeScreen>(), "toptimeText", time);
+		set(panel, "topTimer", time);
+		set(panel, "wifiIcon", make("Wifi", bar, typeof(Image)));
+		set(panel, "signalIcons", images("Signal ", bar, 4));
+		Text battery = make("Battery Text", bar, typeof(Text)).GetComponent<Text>();
+		battery.text = "100%";
+		set(panel, "batteryText", battery);
+		set(panel, "batteryIcon", make("Battery", bar, typeof(Image)));
+		set(panel, "imageIcons", images("App ", apps, 6));
+		GameObject message = make("Message", apps, typeof(Image), typeof(Button));
+		message.GetComponent<Image>().color = Color.clear;
+		set(panel, "msgObj", message);
+		GameObject badge = make("Badge", message, typeof(Image));
+		badge.SetActive(false);
+		set(panel, "msgNotificationObj", badge);
+	}
+
+	static GameObject[] images(string name, GameObject parent, int count)
+	{
+		return Enumerable.Range(1, count).Select(i => make(name + i, parent, typeof(Image))).ToArray();
 	}
 }

@@ -84,6 +84,6 @@ public class LockScreenTests : Play
 		DataManager.instance.data.uiData.soundVolume = 0.5f;
 		Program.command("slide Unlock 100");
 		Assert.Contains("Sound unlock plays at volume 0.5\n", said);
-		Assert.Contains("Scene 'HomeScreen' couldn't be loaded", said);
+		Assert.Equal("HomeScreen", Engine.scene);
 	}
 }

@@ -48,6 +48,14 @@ public abstract class Play : IDisposable
 		Assert.Equal("LockScreen", Engine.scene);
 	}
 
+	// The start on to the frame that opens the home screen.
+	protected void home()
+	{
+		start();
+		Program.command("slide Unlock 100");
+		Assert.Equal("HomeScreen", Engine.scene);
+	}
+
 	protected static Text text(Component parent, string child)
 	{
 		return parent.transform.FindChild(child).GetComponent<Text>();
