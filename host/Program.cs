@@ -29,6 +29,7 @@ public static class Program
 		Engine.scenes["Loader"] = loader;
 		Engine.scenes["LockScreen"] = lockScreen;
 		Engine.scenes["HomeScreen"] = homeScreen;
+		Engine.scenes["ChatScreen"] = chatScreen;
 	}
 
 	// One typed command, then one frame (before what look prints).
@@ -247,5 +248,34 @@ public static class Program
 	static GameObject[] images(string name, GameObject parent, int count)
 	{
 		return Enumerable.Range(1, count).Select(i => make(name + i, parent, typeof(Image))).ToArray();
+	}
+
+	static void chatScreen()
+	{
+		GameObject root = canvas();
+		GameObject content = make("Content", make("Scroll View", root, typeof(ScrollRect)), typeof(RectTransform), typeof(MessagesManager));
+		MessagesManager chat = content.GetComponent<MessagesManager>();
+		set(chat, "incomingPrefab", bubble("Incoming"));
+		set(chat, "outgoingPrefab", bubble("Outgoing"));
+		set(chat, "nextButton", make("Next", root, typeof(Button)).GetComponent<Button>());
+		GameObject black = make("Black Panel", root, typeof(Image));
+		black.GetComponent<Image>().color = new Color(0, 0, 0, 0);
+		set(chat, "blackPanel", black);
+		GameObject ad = make("Ad Panel", root);
+		set(chat, "adPanel", ad);
+		set(chat, "rechargeTimer", make("Recharge", ad, typeof(Text)).GetComponent<Text>());
+		set(chat, "rewardedVideoButton", make("Watch Video", ad, typeof(Button)).GetComponent<Button>());
+	}
+
+	// A chat bubble prefab with the children that MessagesManager looks up.
+	static GameObject bubble(string name)
+	{
+		GameObject go = make(name, null);
+		GameObject panel = make("Message Panel", go);
+		make("Text", make("Panel", panel, typeof(Image)), typeof(Text));
+		make("_rightD", panel, typeof(Image));
+		make("rightD", panel, typeof(Image));
+		Engine.prefab(go);
+		return go;
 	}
 }

@@ -222,7 +222,7 @@ public class MessagesManager : MonoBehaviour
 			yield return new WaitForSeconds (1f);
 			// The first tick turns 05:00 into 04:59: ss drops to -1, wraps to 59, and mm drops.
 			ss--;
-			if (mm > 0 && ss <= 0) 
+			if (mm > 0 && ss < 0) 
 			{
 				ss = 59;
 				mm--;

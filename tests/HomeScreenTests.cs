@@ -65,6 +65,6 @@ public class HomeScreenTests : Play
 		Engine.wait(1);
 		Program.command("tap Message");
 		Assert.Contains("Sound tap plays", said);
-		Assert.Contains("Scene 'ChatScreen' couldn't be loaded", said);
+		Assert.Equal("ChatScreen", Engine.scene);
 	}
 }

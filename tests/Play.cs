@@ -56,6 +56,15 @@ public abstract class Play : IDisposable
 		Assert.Equal("HomeScreen", Engine.scene);
 	}
 
+	// The start on to the frame that opens the chat.
+	protected void chat()
+	{
+		home();
+		Engine.wait(15);
+		Program.command("tap Message");
+		Assert.Equal("ChatScreen", Engine.scene);
+	}
+
 	protected static Text text(Component parent, string child)
 	{
 		return parent.transform.FindChild(child).GetComponent<Text>();
