@@ -37,13 +37,13 @@ public static class Program
 	{
 		string[] words = line.Split(' ');
 		string rest = line.Substring(words[0].Length).Trim();
-		float seconds;
+		float number;
 		switch (words[0])
 		{
 			case "wait":
-				if (float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+				if (float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
 				{
-					Engine.wait(seconds);
+					Engine.wait(number);
 				}
 				else
 				{
@@ -51,10 +51,15 @@ public static class Program
 				}
 				break;
 			case "slide":
-				Slider slider = find<Slider>(rest.Substring(0, Math.Max(0, rest.LastIndexOf(' '))));
-				if (slider != null && float.TryParse(words.Last(), NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+				if (!float.TryParse(words.Last(), NumberStyles.Float, CultureInfo.InvariantCulture, out number) || words.Length < 3)
 				{
-					slider.value = seconds;
+					Console.WriteLine("slide needs a name and a value");
+					break;
+				}
+				Slider slider = find<Slider>(rest.Substring(0, rest.LastIndexOf(' ')));
+				if (slider != null)
+				{
+					slider.value = number;
 					foreach (IPointerUpHandler handler in slider.gameObject.GetComponents<IPointerUpHandler>())
 					{
 						handler.OnPointerUp(new PointerEventData());

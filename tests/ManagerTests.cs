@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -13,7 +14,7 @@ public class ManagerTests : Play
 		{
 			DataManager.instance.data.uiData.soundVolume = volume += 0.125f;
 			typeof(SoundManager).GetMethod(sound).Invoke(SoundManager.instance, null);
-			Assert.EndsWith("Sound " + sound + " plays at volume " + volume + "\n", said);
+			Assert.EndsWith("Sound " + sound + " plays at volume " + volume.ToString(CultureInfo.InvariantCulture) + "\n", said);
 		}
 	}
 
