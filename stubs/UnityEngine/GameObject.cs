@@ -48,12 +48,7 @@ namespace UnityEngine
 			activeSelf = value;
 		}
 
-		public T AddComponent<T>() where T : Component
-		{
-			return (T)AddComponent(typeof(T));
-		}
-
-		public Component AddComponent(Type type)
+		internal Component AddComponent(Type type)
 		{
 			Component c = attach((Component)Activator.CreateInstance(type));
 			if (live && c is MonoBehaviour)
