@@ -21,9 +21,9 @@ public class LockScreen : MonoBehaviour {
 	{
 		toptimeText.text = maintimeText.text = DateTime.Now.ToShortTimeString ();
 		dayDateText.text = DateTime.Now.ToLongDateString ();
-		// Drops the last 5 characters of the long date string; with a four-digit year and its
-		// separator this removes the year, but it depends on the culture's format.
-		dayDateText.text = dayDateText.text.Remove(dayDateText.text.Length - 5);
+		// Drops the last 5 characters of the long date string, a four-digit year and its
+		// separator, then any comma or space left before the year.
+		dayDateText.text = dayDateText.text.Remove(dayDateText.text.Length - 5).TrimEnd (',', ' ');
 	}
 	
 

@@ -39,7 +39,7 @@ public class LockScreenTests : Play
 		string[] times = { before.ToShortTimeString(), after.ToShortTimeString() };
 		Assert.Contains(text(screen, "toptimeText").text, times);
 		Assert.Contains(text(screen, "maintimeText").text, times);
-		Assert.Contains(text(screen, "dayDateText").text, new[] { before, after }.Select(d => d.ToLongDateString()[..^5]));
+		Assert.Contains(text(screen, "dayDateText").text, new[] { before, after }.Select(d => d.ToLongDateString()[..^5].TrimEnd(',', ' ')));
 	}
 
 	[Fact]
