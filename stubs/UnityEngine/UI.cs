@@ -21,17 +21,16 @@ namespace UnityEngine.UI
 		public UnityEvent onClick = new UnityEvent();
 	}
 
-	// The value stays between minValue and maxValue.
+	// The value stays between 0 and maxValue.
 	public class Slider : Component
 	{
-		public float minValue = 0;
 		public float maxValue = 1;
 		private float current;
 
 		public float value
 		{
 			get { return current; }
-			set { current = Math.Clamp(value, minValue, maxValue); }
+			set { current = Math.Clamp(value, 0, maxValue); }
 		}
 	}
 
