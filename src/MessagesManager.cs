@@ -44,8 +44,6 @@ public class MessagesManager : MonoBehaviour
 
 	private int counter;
 
-	private static UnityEngine.Events.UnityAction amx;
-
 	void Awake()
 	{
 		counter = 0;
