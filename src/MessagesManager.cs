@@ -121,7 +121,7 @@ public class MessagesManager : MonoBehaviour
 
 	void putIncomingMessage()
 	{
-		GameObject temp = Instantiate (incomingPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+		GameObject temp = Instantiate (incomingPrefab, Vector3.zero, Quaternion.identity);
 		GameObject panel = temp.gameObject.transform.FindChild ("Message Panel").gameObject.transform.FindChild("Panel").gameObject;
 		GameObject text = temp.gameObject.transform.FindChild ("Message Panel").gameObject.transform.FindChild("Panel").gameObject.transform.FindChild("Text").gameObject;
 		GameObject _rightD = temp.gameObject.transform.FindChild ("Message Panel").gameObject.transform.FindChild("_rightD").gameObject;
@@ -141,7 +141,7 @@ public class MessagesManager : MonoBehaviour
 
 	void putOutgoingMessage()
 	{
-		GameObject temp = Instantiate (outgoingPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+		GameObject temp = Instantiate (outgoingPrefab, Vector3.zero, Quaternion.identity);
 		GameObject panel = temp.gameObject.transform.FindChild ("Message Panel").gameObject.transform.FindChild("Panel").gameObject;
 		GameObject text = temp.gameObject.transform.FindChild ("Message Panel").gameObject.transform.FindChild("Panel").gameObject.transform.FindChild("Text").gameObject;
 		GameObject _rightD = temp.gameObject.transform.FindChild ("Message Panel").gameObject.transform.FindChild("_rightD").gameObject;

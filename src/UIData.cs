@@ -4,7 +4,7 @@ using UnityEngine;
 /// Serializable so it can be saved and loaded with the game's save data.
 /// </summary>
 [System.Serializable]
-public class UIData: object
+public class UIData
 {
 	public float soundVolume;
 	public float musicVolume;
