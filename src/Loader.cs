@@ -15,11 +15,11 @@ public class Loader : MonoBehaviour {
 		// play music
 		AudioSource source = gameObject.GetComponent<AudioSource> ();
 
-		// GetFloat gives 0 when the key is missing. When the save "data1NM" does not exist, the
+		// GetFloat gives 0 when the key is missing. When no save exists under DataManager.key, the
 		// music is forced to full volume and that value is stored.
 		float vol = PlayerPrefs.GetFloat ("LMusicVol");
 
-		if (!ES2.Exists ("data1NM")) {
+		if (!ES2.Exists (DataManager.key)) {
 			source.volume = 1.0f;
 			PlayerPrefs.SetFloat ("LMusicVol", 1.0f);
 		} else {
