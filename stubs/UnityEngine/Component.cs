@@ -15,7 +15,7 @@ namespace UnityEngine
 
 		internal override bool isGone
 		{
-			get { return destroyed || gameObject.destroyed; }
+			get { return gameObject.destroyed; }
 		}
 
 		public Transform transform

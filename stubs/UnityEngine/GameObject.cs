@@ -69,7 +69,7 @@ namespace UnityEngine
 		{
 			foreach (Component c in components)
 			{
-				if (c is T && !c.destroyed)
+				if (c is T)
 				{
 					return (T)(object)c;
 				}
@@ -82,7 +82,7 @@ namespace UnityEngine
 			List<T> found = new List<T>();
 			foreach (Component c in components)
 			{
-				if (c is T && !c.destroyed)
+				if (c is T)
 				{
 					found.Add((T)(object)c);
 				}

@@ -56,22 +56,15 @@ namespace UnityEngine
 			return Engine.copy(original);
 		}
 
+		// The scripts destroy only whole objects.
 		public static void Destroy(Object obj)
 		{
-			if (obj is GameObject)
-			{
-				Engine.destroy((GameObject)obj);
-			}
-			else
-			{
-				obj.destroyed = true;
-			}
+			Engine.destroy((GameObject)obj);
 		}
 
 		public static void DontDestroyOnLoad(Object target)
 		{
-			GameObject go = target is Component ? ((Component)target).gameObject : (GameObject)target;
-			go.transform.root.gameObject.kept = true;
+			((GameObject)target).transform.root.gameObject.kept = true;
 		}
 
 		public static T FindObjectOfType<T>() where T : Object
