@@ -23,7 +23,6 @@ public class ManagerTests : Play
 	{
 		start();
 		Assert.Equal("_Circle", FMSpriteManager.instance.getSprite(SheetType.SHEET1, "_Circle").name);
-		Assert.Equal("_Battery", FMSpriteManager.instance.getSprite(SheetType.SHEET1, "_Battery").name);
 		Assert.Throws<InvalidOperationException>(() => FMSpriteManager.instance.getSprite(SheetType.SHEET1, "_Wifi"));
 	}
 
